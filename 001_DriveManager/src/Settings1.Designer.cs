@@ -60,5 +60,29 @@ namespace DriveManager {
                 this["RegRequestEmail"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int RunCount {
+            get {
+                return ((int)(this["RunCount"]));
+            }
+            set {
+                this["RunCount"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string ActivationCode {
+            get {
+                return ((string)(this["ActivationCode"]));
+            }
+            set {
+                this["ActivationCode"] = value;
+            }
+        }
     }
 }
