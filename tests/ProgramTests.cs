@@ -1,7 +1,10 @@
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Windows.Forms;
+using System.Xml;
 using DriveManager;
+using Encrypter;
 using ProductReg;
 using WMIAccess;
 using Xunit;
@@ -70,6 +73,11 @@ public class ProgramTests
         servers[1].Monitor = true;
         servers.Save(fileName);
         Assert.DoesNotContain("secret", File.ReadAllText(fileName));
+        // No key in the program reads the saved password back.
+        XmlDocument saved = new XmlDocument();
+        saved.Load(fileName);
+        try { Assert.NotEqual("secret", clsEncrypter.DecryptPassword(saved.SelectSingleNode("//Password").InnerText, "12345678")); }
+        catch (CryptographicException) { }
 
         clsServerCollection loaded = new clsServerCollection();
         loaded.Load(fileName);

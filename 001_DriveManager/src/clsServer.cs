@@ -2,6 +2,8 @@ using System;
 using WMIAccess;
 using System.Xml;
 using System.Net.NetworkInformation;
+using System.Security.Cryptography;
+using System.Text;
 using Encrypter;
 
 namespace DriveManager
@@ -151,7 +153,10 @@ namespace DriveManager
                         case "Password":
                             count++;
                             _Password = xmlTextReader.ReadString();
-                            _Password = clsEncrypter.DecryptPassword(_Password, "12345678");
+                            // Passwords are kept with the user's own data protection key; a file saved
+                            // with the former fixed key still reads.
+                            try { _Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(_Password), null, DataProtectionScope.CurrentUser)); }
+                            catch (CryptographicException) { _Password = clsEncrypter.DecryptPassword(_Password, "12345678"); }
                             break;
                         case "Monitor":
                             count++;
@@ -196,7 +201,7 @@ namespace DriveManager
             XmlText password;
             if (this.Password != "" && this.HostName != "")
             {
-                password = xmlDocument.CreateTextNode(clsEncrypter.EncryptPassword(this.Password, "12345678"));
+                password = xmlDocument.CreateTextNode(Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.Password), null, DataProtectionScope.CurrentUser)));
                 passwordTag.AppendChild(password);
             }
             serverTag.AppendChild(passwordTag);

@@ -38,6 +38,8 @@ namespace DriveManager
 
             e.Graphics.FillEllipse(blueBrush, circleRectangle);
             e.Graphics.FillPie(redBrush, circleRectangle, -90, usedSpaceAngle);
+            redBrush.Dispose();
+            blueBrush.Dispose();
         }
     }
 }

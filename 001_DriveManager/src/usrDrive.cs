@@ -47,6 +47,7 @@ namespace DriveManager
             LinearGradientBrush linearGradientBrush = new LinearGradientBrush(r, c1, c2, 90F, false);
 
             e.Graphics.FillRectangle(linearGradientBrush, r);
+            linearGradientBrush.Dispose();
         }
 
         private void btnView_Click(object sender, EventArgs e)

@@ -31,7 +31,8 @@ namespace WMIAccess
 
                 var query = new ManagementObjectSearcher(Scope, oq);
 
-                ManagementObjectCollection queryCollection = query.Get();
+                using (query)
+                using (ManagementObjectCollection queryCollection = query.Get())
                 foreach (ManagementObject mo in queryCollection)
                 {
                     var d = new clsDrive();
@@ -51,6 +52,7 @@ namespace WMIAccess
                     // Only fixed disks (type 3) are returned; removable and other drive types are
                     // read but dropped.
                     if (d.DriveType == 3) { Drives.Add(d); }
+                    mo.Dispose();
                 }
                 return Drives.ToArray();
             }
@@ -83,7 +85,9 @@ namespace WMIAccess
 
             int intCountDiskSerials = 0;
 
-            foreach (ManagementObject moDiskSerials in DiskDriveSn.Get())
+            using (DiskDriveSn)
+            using (ManagementObjectCollection diskSerials = DiskDriveSn.Get())
+            foreach (ManagementObject moDiskSerials in diskSerials)
             {
                 string strDiskSerial;
 
@@ -95,6 +99,7 @@ namespace WMIAccess
                 ret.Add(strDiskSerial);
 
                 intCountDiskSerials += 1;
+                moDiskSerials.Dispose();
             }
             return (string[])ret.ToArray(typeof(string));
         }

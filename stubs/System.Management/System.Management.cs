@@ -37,16 +37,23 @@ namespace System.Management
         }
     }
 
-    /* A WMI object: its properties by name, null where the system has no value. */
-    public class ManagementObject : Dictionary<string, object>
+    /* A WMI object: its properties by name, null where the system has no value. These objects
+       hold no native resource, so Dispose has nothing to release. */
+    public class ManagementObject : Dictionary<string, object>, IDisposable
     {
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : List<ManagementObject>
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
     {
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : System.ComponentModel.Component
     {
         private ManagementScope _Scope;
         private ObjectQuery _Query;
