@@ -27,12 +27,12 @@ namespace WMIAccess
                 ManagementScope Scope = new ManagementScope(
                      @"\\" + HostName + @"\root\cimv2", con_opt);
 
-                var oq = new ObjectQuery("SELECT * From Win32_LogicalDisk");
+                var query = new ObjectQuery("SELECT * From Win32_LogicalDisk");
 
-                var query = new ManagementObjectSearcher(Scope, oq);
+                var searcher = new ManagementObjectSearcher(Scope, query);
 
-                using (query)
-                using (ManagementObjectCollection queryCollection = query.Get())
+                using (searcher)
+                using (ManagementObjectCollection queryCollection = searcher.Get())
                 foreach (ManagementObject mo in queryCollection)
                 {
                     var d = new clsDrive();
@@ -83,8 +83,6 @@ namespace WMIAccess
 
             var DiskDriveSn = new ManagementObjectSearcher(Scope, wmiSearch);
 
-            int intCountDiskSerials = 0;
-
             using (DiskDriveSn)
             using (ManagementObjectCollection diskSerials = DiskDriveSn.Get())
             foreach (ManagementObject moDiskSerials in diskSerials)
@@ -97,8 +95,6 @@ namespace WMIAccess
                 else strDiskSerial = moDiskSerials["SerialNumber"].ToString().Trim();
 
                 ret.Add(strDiskSerial);
-
-                intCountDiskSerials += 1;
                 moDiskSerials.Dispose();
             }
             return (string[])ret.ToArray(typeof(string));
