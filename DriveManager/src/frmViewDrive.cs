@@ -1,14 +1,15 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using WMIAccess;
 
 namespace DriveManager
 {
     public partial class frmViewDrive : Form
     {
-        private global::WMIAccess.clsDrive _Drive;
+        private clsDrive _Drive;
 
-        public frmViewDrive(global::WMIAccess.clsDrive drive)
+        public frmViewDrive(clsDrive drive)
         {
             InitializeComponent();
             _Drive = drive;
@@ -29,7 +30,7 @@ namespace DriveManager
 
         private void frmViewDrive_Paint(object sender, PaintEventArgs e)
         {
-            float usedSpaceAngle = ((float)(_Drive.UsedSpace) / (float)(_Drive.Size)) * 360;
+            float usedSpaceAngle = ((float)_Drive.UsedSpace / _Drive.Size) * 360;
 
             Rectangle circleRectangle = new Rectangle(10, 10, this.ClientSize.Width - 20, this.ClientSize.Width - 20);
 

@@ -31,7 +31,7 @@ namespace DriveManager
             this.pbStatus.Value = Convert.ToInt32(_Drive.FreeSpace / 1048576);
             if (this.pbStatus.Maximum != 0)
             {
-                this.lblPercentage.Text = Math.Round((double)this.pbStatus.Value / (double)this.pbStatus.Maximum * 100.0, 0).ToString() + "%";
+                this.lblPercentage.Text = Math.Round((double)this.pbStatus.Value / this.pbStatus.Maximum * 100.0, 0).ToString() + "%";
             }
             this.lblPercentage.Left = pbStatus.Left + ((this.pbStatus.Width - this.lblPercentage.Width) / 2);
             this.lblUsedSpace.Text = "Used Space: " + (_Drive.UsedSpace / 1048576).ToString() + "MB";

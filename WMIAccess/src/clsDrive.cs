@@ -21,7 +21,7 @@ namespace WMIAccess
         /// </summary>
         public bool IsCriticalLow
         {
-            get { return ((double) this.FreeSpace/(double) this.Size)*100 < FreeSpaceThreshold; }
+            get { return ((double) this.FreeSpace/this.Size)*100 < FreeSpaceThreshold; }
         }
 
         public static int FreeSpaceThreshold = 10;
