@@ -181,7 +181,7 @@ namespace DriveManager
 
             XmlElement hostNameTag = xmlDocument.CreateElement("", "HostName", "");
             XmlText hostName;
-            if (this.HostName != "" && this.HostName != "")
+            if (this.HostName != "")
             {
                 hostName = xmlDocument.CreateTextNode(this.HostName);
                 hostNameTag.AppendChild(hostName);
